@@ -1,0 +1,7 @@
+namespace ObnoTo.WebUI.QMEChart.Data
+{
+    public class QMECDataZoom
+    {
+        public bool Show { get; set; }
+    }
+}

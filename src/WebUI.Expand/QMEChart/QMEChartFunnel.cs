@@ -1,0 +1,7 @@
+namespace ObnoTo.WebUI.QMEChart
+{
+    public class QMEChartFunnel: QMEChartBase
+    {
+        public string FunnelType { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using ObnoTo.WebUI.QMEChart;
+
+namespace ObnoTo.WebUI.Expand.QMEChart
+{
+    public class QMEChartGroup
+    {
+    }
+}

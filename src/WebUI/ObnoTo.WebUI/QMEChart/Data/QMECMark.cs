@@ -1,0 +1,10 @@
+namespace ObnoTo.WebUI.QMEChart.Data
+{
+    public class QMECMark
+    {
+
+
+        public bool Show { get; set; }
+
+    }
+}

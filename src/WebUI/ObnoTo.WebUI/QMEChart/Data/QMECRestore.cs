@@ -1,0 +1,10 @@
+namespace ObnoTo.WebUI.QMEChart.Data
+{
+    public class QMECRestore
+    {
+
+
+        public bool Show { get; set; }
+
+    }
+}

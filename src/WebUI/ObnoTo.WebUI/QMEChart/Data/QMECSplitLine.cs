@@ -1,0 +1,11 @@
+namespace ObnoTo.WebUI.QMEChart.Data
+{
+    public class QMECSplitLine
+    {
+
+        /// <summary>
+        /// 是否显示
+        /// </summary>
+        public bool show { get; set; }
+    }
+}
