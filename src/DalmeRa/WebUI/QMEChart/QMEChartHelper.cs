@@ -71,7 +71,7 @@ namespace ObnoTo.WebUI.QMEChart
         {
             return QMEChartHelper.CreateMainDiv(panelID, height)
                 + GetEchartData(action, chartObj,style)
-                + QMEChartHelper.CreateMainFunction(panelID, staArr, chartObj, action);
+                + QMEChartHelper.CreateMainFunction(panelID, staArr, chartObj, action, echartEventEnum.none, null, style);
         }
         /// <summary>
         /// 普通echart
@@ -100,7 +100,7 @@ namespace ObnoTo.WebUI.QMEChart
         {
             return QMEChartHelper.CreateMainDiv(panelID, height)
                 + GetEchartData(action, chartObj, chartStyle)
-                + QMEChartHelper.CreateMainFunction(panelID, staArr, chartObj, action, eventType, functionName);
+                + QMEChartHelper.CreateMainFunction(panelID, staArr, chartObj, action, eventType, functionName, chartStyle);
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace ObnoTo.WebUI.QMEChart
             }
             return QMEChartHelper.CreateMainDiv(config.PanelID, config.Height)
                 + QMEChartHelper.GetEchartData(config.Action, config.ChartObj, config.ChartStyle,config.SuccessBackFuntion)
-                + QMEChartHelper.CreateMainFunction(config.PanelID, config.ChartTypes, config.ChartObj, config.Action, config.EventType, config.EventFunctionName);
+                + QMEChartHelper.CreateMainFunction(config.PanelID, config.ChartTypes, config.ChartObj, config.Action, config.EventType, config.EventFunctionName, config.ChartStyle);
         }
         #endregion
         #region QMECHelper
@@ -358,6 +358,10 @@ namespace ObnoTo.WebUI.QMEChart
         {
             return CreateMainFunction(panelId, typeArr, chartObj, action, echartEventEnum.none, null);
         }
+        public static string CreateMainFunction(string panelId, string[] typeArr, string chartObj, string action, echartEventEnum eventType, string functionName)
+        {
+            return CreateMainFunction(panelId, typeArr, chartObj, action, eventType, functionName, defaultStyle);
+        }
         /// <summary>
         /// 创建主函数
         /// </summary>
@@ -370,7 +374,8 @@ namespace ObnoTo.WebUI.QMEChart
             string chartObj, 
             string action, 
             echartEventEnum eventType,
-            string functionName)
+            string functionName,
+            string style)
         {
             string chartTypes = "'echarts'";
 
@@ -394,7 +399,7 @@ namespace ObnoTo.WebUI.QMEChart
             reStr.Append("          " + chartObj + " = ec.init(document.getElementById('" + panelId + "'));");//创建对象
             //加载 主题
             reStr.Append("          var ecConfig = require('echarts/config');");
-            reStr.Append("          require(['themes/theme/" + defaultStyle + "'], function (tarTheme) { " + chartObj + ".setTheme(tarTheme);});");
+            reStr.Append("          require(['themes/theme/" + style + "'], function (tarTheme) { " + chartObj + ".setTheme(tarTheme);});");
       
             if(eventType!=echartEventEnum.none&&!string.IsNullOrEmpty(functionName))
             {

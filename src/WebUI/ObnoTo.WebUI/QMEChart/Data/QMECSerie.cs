@@ -21,7 +21,7 @@ namespace ObnoTo.WebUI.QMEChart.Data
         /// <summary>
         /// 拖拽
         /// </summary>
-        public bool Roam;
+        public bool Roam { get; set; }
 
         public bool Smooth { get; set; }
 
