@@ -124,6 +124,7 @@ namespace ObnoTo.WebUI.Tests
             if (barType == "bar3" || barType == "bar4")
             {
                 Assert.Contains("type : 'value'", xAxis);
+                Assert.StartsWith("yAxis:[{type : 'category',", yAxis);
                 Assert.Contains("data : ['Jan','Feb']", yAxis);
             }
             else

@@ -135,6 +135,7 @@ namespace ObnoTo.WebUI.QMEChart
                 if (YAxisList == null) {
                     if (buildYAxisData && this.DataList != null) {
                         YAxis.Data = QMEChartHelper.StatisticsCategory(DataList, YAxisField);
+                        if (string.IsNullOrEmpty(YAxis.Type)) YAxis.Type = "category";
                     }
                     sbConfig.Append("\t  yAxis:[" + QMEChartHelper.ConvertModelToJson(YAxis) + "],");
                 }
