@@ -136,7 +136,7 @@ namespace ObnoTo.WebUI.Tests
 
         [Theory]
         [InlineData("pie1", "center : ['50%', '60%']")]
-        [InlineData("pie2", "radius : ['70%', '55%']")]
+        [InlineData("pie2", "radius : ['55%', '70%']")]
         public void PieCharts_FillLegendAndPieData(string pieType, string shape)
         {
             QMEChartPie chart = Fill(new QMEChartPie { PieType = pieType, SerieName = "Sales", HaveToolBox = true });
@@ -154,6 +154,28 @@ namespace ObnoTo.WebUI.Tests
             Assert.Contains(shape, option);
             Assert.Contains("data : [{ value:120, name:'North' },{ value:220, name:'South' }]", option);
             Assert.Contains("type : ['pie','funnel'],option : {funnel : {x : '25%',width : '50%',funnelAlign : 'left',max : '220'}}", option);
+
+            chart.PieData = null;
+            chart.Toolbox = null;
+            option = QMEChartHelper.QMECHelper<SalesRow>(chart);
+            Assert.Contains("series:[{name : 'Sales',type : 'pie',", option);
+            Assert.DoesNotContain("{ value:", option);
+        }
+
+        [Fact]
+        public void NamesWithQuotes_StayInsideTheirStrings()
+        {
+            QMEChartLine line = Fill(new QMEChartLine { LineType = "line1" });
+            line.DataList = new List<SalesRow> { new SalesRow { Region = "O'Brien", Month = "Jan", Amount = 120 } };
+            line.Series = QMEChartHelper.CovertDataToSeries(line);
+            string option = QMEChartHelper.QMECHelper<SalesRow>(line);
+            Assert.Contains("legend:{data : ['O\\u0027Brien']", option);
+            Assert.Contains("{name : 'O\\u0027Brien',type : 'line',data : [120]}", option);
+
+            QMEChartPie pie = Fill(new QMEChartPie { PieType = "pie1" });
+            pie.DataList = line.DataList;
+            pie.PieData = QMEChartHelper.CovertDataToPieData(pie);
+            Assert.Contains("data : [{ value:120, name:'O\\u0027Brien' }]", QMEChartHelper.QMECHelper<SalesRow>(pie));
         }
 
         [Fact]
@@ -167,7 +189,7 @@ namespace ObnoTo.WebUI.Tests
             string option = QMEChartHelper.QMECHelper<SalesRow>(chart);
 
             Assert.Contains("legend:{data : ['Jan','Feb'],orient : 'vertical',x : 'left'}", option);
-            Assert.Contains("dataRange:{min : 0,max : 400,x : 'left',y : 'bottom',text : ['高', '低'],calculable : true}", option);
+            Assert.Contains("dataRange:{min : 250,max : 400,x : 'left',y : 'bottom',text : ['高', '低'],calculable : true}", option);
             Assert.Contains("roamController:{show : true,x : 'right',mapTypeControl : {'china' : true}}", option);
             Assert.Contains("{name : 'Jan',type : 'map',roam : true,data : [{name: 'North',value:120},{name: 'South',value:220}],", option);
             Assert.Contains("{name : 'Feb',type : 'map',roam : false,data : [{name: 'North',value:130},{name: 'South',value:180}],", option);
@@ -275,6 +297,12 @@ namespace ObnoTo.WebUI.Tests
             Assert.Equal("{trigger : 'item',formatter : function (p) {return p.name;},showDelay : 0}",
                 QMEChartHelper.ConvertModelToJson(new QMECTooltip { Trigger = "item", Formatter = "function (p) {return p.name;}" }));
             Assert.Equal("", QMEChartHelper.ConvertModelToJson(null));
+
+            QMEChartLine chart = new QMEChartLine { Title = null, YAxis = null };
+            chart.YAxisList = new List<QMECYAxis> { new QMECYAxis { Type = "value" }, new QMECYAxis { Type = "category" } };
+            string json = QMEChartHelper.ConvertModelToJson(chart);
+            Assert.Contains("data : [{type : 'value',", json);
+            Assert.Contains("},{type : 'category',", json);
         }
 
         [Fact]

@@ -587,10 +587,8 @@ namespace ObnoTo.WebUI.QMEChart
 
         private static object ConvertUnionCode(object value)
         {
-            string valueStr = value.ToString();
-            valueStr = valueStr.Replace("\\", "\\\\");
-            valueStr = HttpUtility.HtmlEncode(valueStr);
-            valueStr = valueStr.Replace(" ", "&nbsp;");
+            string valueStr = Convert.ToString(value);
+            valueStr = HttpUtility.JavaScriptStringEncode(valueStr);
             return valueStr;
         }
 
@@ -616,7 +614,7 @@ namespace ObnoTo.WebUI.QMEChart
 
                     if (pv.GetType().ToString().ToLower() == "system.string")
                     {//1.String类型
-                        keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), pv));
+                        keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), ConvertUnionCode(pv)));
                         continue;
                     }
                     else if (pv.GetType().ToString().ToLower().EndsWith("system.int32"))
@@ -686,9 +684,11 @@ namespace ObnoTo.WebUI.QMEChart
                     else if (pv.GetType().ToString().ToLower().IndexOf("qmec") > -1)
                     {//5.需解析的对象类型
                         pv = ConvertModelToJson(pv);
-
-                        var resultStr =pv==null?"["+pv+"]":string.Empty;
-                        return resultStr;
+                        if (pv != null && !string.IsNullOrEmpty(pv.ToString()))
+                        {
+                            keyValArr.Add(string.Format("{0} : {1}", QMEChartHelper.FirstToLower(p.Name), pv));
+                        }
+                        continue;
                     }
                 }
 
@@ -759,7 +759,7 @@ namespace ObnoTo.WebUI.QMEChart
                         }
                         else
                         {
-                            keyValArr.Add(string.Format("{0} : ['{1}', '{2}']", QMEChartHelper.FirstToLower(p.Name), max, min));
+                            keyValArr.Add(string.Format("{0} : ['{1}', '{2}']", QMEChartHelper.FirstToLower(p.Name), min, max));
                             continue;
                         }
                     }
@@ -784,8 +784,8 @@ namespace ObnoTo.WebUI.QMEChart
                         }
 
                     }
-                    Type dataList = data.GetType();
-                    int count = Convert.ToInt32(dataList.GetProperty("Count").GetValue(data, null));
+                    Type dataList = data == null ? null : data.GetType();
+                    int count = data == null ? 0 : Convert.ToInt32(dataList.GetProperty("Count").GetValue(data, null));
                     if (p.Name.ToLower() == "piedata" || p.Name.ToLower() == "radardata" || p.Name.ToLower() == "gaugedata")
                     {
                         if (data != null && count > 0)
@@ -798,7 +798,7 @@ namespace ObnoTo.WebUI.QMEChart
                 //来源是字符串
                 if (pv.GetType().ToString().ToLower().EndsWith("system.string"))
                 {
-                    keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), pv));
+                    keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), ConvertUnionCode(pv)));
                     continue;
                 }
 
@@ -895,7 +895,7 @@ namespace ObnoTo.WebUI.QMEChart
                     {
                         if (!string.IsNullOrEmpty(item))
                         {
-                            reStr.Append("'" + item + "'");
+                            reStr.Append("'" + ConvertUnionCode(item) + "'");
                             if (j < ((List<string>)pv).Count - 1)
                             {
                                 reStr.Append(",");
@@ -913,7 +913,7 @@ namespace ObnoTo.WebUI.QMEChart
                 }
                 else if (pv.GetType().ToString().ToLower().EndsWith("system.string"))
                 {//2.string类型
-                    keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), pv));
+                    keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), ConvertUnionCode(pv)));
                 }
                 else if (pv.GetType().ToString().ToLower().EndsWith("system.char[]"))
                 {
@@ -1054,7 +1054,7 @@ namespace ObnoTo.WebUI.QMEChart
                         {
                             if (!string.IsNullOrEmpty(item))
                             {
-                                reStr.Append("'" + item + "'");
+                                reStr.Append("'" + ConvertUnionCode(item) + "'");
                                 if (j < ((List<string>)pv).Count - 1)
                                 {
                                     reStr.Append(",");
@@ -1078,7 +1078,7 @@ namespace ObnoTo.WebUI.QMEChart
                         }
                         else
                         {
-                            keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), pv));
+                            keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), ConvertUnionCode(pv)));
                         }
                     }
                     else if (pv.GetType().ToString().ToLower().EndsWith("system.char[]"))
@@ -1159,7 +1159,7 @@ namespace ObnoTo.WebUI.QMEChart
                 object item = t.GetProperty("Item").GetValue(dataList, new object[] { i });//对每个对象
                 if (t.ToString().ToLower().IndexOf("QMECPieData".ToLower()) > -1 || t.ToString().ToLower().IndexOf("QMECGaugeData".ToLower()) > -1)
                 {
-                    reList.Add("{ value:" + BindHelper.GetPropertyValue(item, "Value") + ", name:'" + BindHelper.GetPropertyValue(item, "Name") + "' }");
+                    reList.Add("{ value:" + BindHelper.GetPropertyValue(item, "Value") + ", name:'" + ConvertUnionCode(BindHelper.GetPropertyValue(item, "Name")) + "' }");
                 }
 
                 if (t.ToString().ToLower().IndexOf("QMECRadarData".ToLower()) > -1)
@@ -1552,7 +1552,7 @@ namespace ObnoTo.WebUI.QMEChart
 
                         var index = cate.IndexOf(tempCate);
                         serie.Data[index] = tempValue;
-                        serie.SubCate[index] = "'" + sb + "'";
+                        serie.SubCate[index] = "'" + ConvertUnionCode(sb) + "'";
                     }
                 }
             }
@@ -1757,7 +1757,7 @@ namespace ObnoTo.WebUI.QMEChart
                         }
 
 
-                        serie.Data[i] = "{name: '" + tempStack + "',value:" + tempValue + "}";
+                        serie.Data[i] = "{name: '" + ConvertUnionCode(tempStack) + "',value:" + tempValue + "}";
                     }
                 }
             }
@@ -1823,7 +1823,7 @@ namespace ObnoTo.WebUI.QMEChart
                         string tempCate = dCate.ToString();
                         string temValue = dValue.ToString();
 
-                        string tempCateNew = "";
+                        string tempCateNew = "0";
 
                         if (type != "scatter1" && dCateNew != null)
                         {
@@ -2560,7 +2560,7 @@ namespace ObnoTo.WebUI.QMEChart
                     chartConfig.Toolbox.Feature.MagicType.Option.Funnel.Width = "50%";
                     chartConfig.Toolbox.Feature.MagicType.Option.Funnel.FunnelAlign = "left";
                     int Max = 0;
-                    foreach (QMECPieData item in chartConfig.PieData)
+                    foreach (QMECPieData item in chartConfig.PieData ?? new List<QMECPieData>())
                     {
                         if (item.Value != null)
                         {
@@ -2667,7 +2667,7 @@ namespace ObnoTo.WebUI.QMEChart
                     chartConfig.Toolbox.Feature.MagicType.Option.Funnel.Width = "50%";
                     chartConfig.Toolbox.Feature.MagicType.Option.Funnel.FunnelAlign = "left";
                     int Max = 0;
-                    foreach (QMECPieData item in chartConfig.PieData)
+                    foreach (QMECPieData item in chartConfig.PieData ?? new List<QMECPieData>())
                     {
                         if (item.Value != null)
                         {
@@ -2843,7 +2843,7 @@ namespace ObnoTo.WebUI.QMEChart
                 }
             }
 
-            int result = 0;
+            int result = "min" == type.ToLower() && dics.Count > 0 ? int.MaxValue : 0;
             foreach (var item in dics)
             {
                 int value = Convert.ToInt32(item.Value);
