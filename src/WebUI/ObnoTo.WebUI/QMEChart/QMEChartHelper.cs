@@ -36,56 +36,56 @@ namespace ObnoTo.WebUI.QMEChart
         /// </summary>
         /// <param name="panelID"></param>
         /// <param name="action">异步加载图表数据URL</param>
-        /// <param name="staArr"></param>
+        /// <param name="typeArr"></param>
         /// <param name="chartObj">Chart对象</param>
         /// <returns></returns>
-        public static string CreateEchart(string panelID, string action, string[] staArr, string chartObj)
+        public static string CreateEchart(string panelID, string action, string[] typeArr, string chartObj)
         {
             return QMEChartHelper.CreateMainDiv(panelID, defaultHeight)
                 + GetEchartData(action, chartObj)
-                + QMEChartHelper.CreateMainFunction(panelID, staArr, chartObj, action);
+                + QMEChartHelper.CreateMainFunction(panelID, typeArr, chartObj, action);
         }
         /// <summary>
         /// 普通echart
         /// </summary>
         /// <param name="panelID"></param>
         /// <param name="action">异步加载图表数据URL</param>
-        /// <param name="staArr"></param>
+        /// <param name="typeArr"></param>
         /// <param name="chartObj">Chart对象</param>
         /// <returns></returns>
-        public static string CreateEchart(string panelID, string action, string[] staArr, string chartObj, int height)
+        public static string CreateEchart(string panelID, string action, string[] typeArr, string chartObj, int height)
         {
             return QMEChartHelper.CreateMainDiv(panelID, height)
                 + GetEchartData(action, chartObj)
-                + QMEChartHelper.CreateMainFunction(panelID, staArr, chartObj, action);
+                + QMEChartHelper.CreateMainFunction(panelID, typeArr, chartObj, action);
         }
         /// <summary>
         /// 普通echart
         /// </summary>
         /// <param name="panelID"></param>
         /// <param name="action">异步加载图表数据URL</param>
-        /// <param name="staArr"></param>
+        /// <param name="typeArr"></param>
         /// <param name="chartObj">Chart对象</param>
         /// <returns></returns>
-        public static string CreateEchart(string panelID, string action, string[] staArr, string chartObj, int height,string style)
+        public static string CreateEchart(string panelID, string action, string[] typeArr, string chartObj, int height,string style)
         {
             return QMEChartHelper.CreateMainDiv(panelID, height)
                 + GetEchartData(action, chartObj,style)
-                + QMEChartHelper.CreateMainFunction(panelID, staArr, chartObj, action, echartEventEnum.none, null, style);
+                + QMEChartHelper.CreateMainFunction(panelID, typeArr, chartObj, action, echartEventEnum.none, null, style);
         }
         /// <summary>
         /// 普通echart
         /// </summary>
         /// <param name="panelID"></param>
         /// <param name="action">异步加载图表数据URL</param>
-        /// <param name="staArr"></param>
+        /// <param name="typeArr"></param>
         /// <param name="chartObj">Chart对象</param>
         /// <returns></returns>
-        public static string CreateEchart(string panelID, string action, string[] staArr, string chartObj,int height,echartEventEnum eventType,string functionName)
+        public static string CreateEchart(string panelID, string action, string[] typeArr, string chartObj,int height,echartEventEnum eventType,string functionName)
         {
             return QMEChartHelper.CreateMainDiv(panelID, height)
                 + GetEchartData(action, chartObj)
-                + QMEChartHelper.CreateMainFunction(panelID, staArr, chartObj, action,eventType,functionName);
+                + QMEChartHelper.CreateMainFunction(panelID, typeArr, chartObj, action,eventType,functionName);
         }
 
         /// <summary>
@@ -93,14 +93,14 @@ namespace ObnoTo.WebUI.QMEChart
         /// </summary>
         /// <param name="panelID"></param>
         /// <param name="action">异步加载图表数据URL</param>
-        /// <param name="staArr"></param>
+        /// <param name="typeArr"></param>
         /// <param name="chartObj">Chart对象</param>
         /// <returns></returns>
-        public static string CreateEchart(string panelID, string action, string[] staArr, string chartObj, int height,string chartStyle, echartEventEnum eventType, string functionName)
+        public static string CreateEchart(string panelID, string action, string[] typeArr, string chartObj, int height,string chartStyle, echartEventEnum eventType, string functionName)
         {
             return QMEChartHelper.CreateMainDiv(panelID, height)
                 + GetEchartData(action, chartObj, chartStyle)
-                + QMEChartHelper.CreateMainFunction(panelID, staArr, chartObj, action, eventType, functionName, chartStyle);
+                + QMEChartHelper.CreateMainFunction(panelID, typeArr, chartObj, action, eventType, functionName, chartStyle);
         }
 
         /// <summary>
@@ -292,9 +292,9 @@ namespace ObnoTo.WebUI.QMEChart
         /// <param name="url"></param>
         /// <param name="chartObj"></param>
         /// <param name="style"></param>
-        /// <param name="successBackFuction"></param>
+        /// <param name="successBackFunction"></param>
         /// <returns></returns>
-        public static string GetEchartData(string url, string chartObj, string style,string successBackFuction)
+        public static string GetEchartData(string url, string chartObj, string style,string successBackFunction)
         {
             StringBuilder reStr = new StringBuilder();
 
@@ -325,13 +325,13 @@ namespace ObnoTo.WebUI.QMEChart
             reStr.Append("             chartObj.clear();");
             reStr.Append("             chartObj.setOption(dataStr);");
 
-            if(!string.IsNullOrEmpty(successBackFuction))
+            if(!string.IsNullOrEmpty(successBackFunction))
             {
-                if (successBackFuction.Substring(successBackFuction.Length - 1) != ";")
+                if (successBackFunction.Substring(successBackFunction.Length - 1) != ";")
                 {
-                    successBackFuction += ";";
+                    successBackFunction += ";";
                 }
-                reStr.Append("             " + successBackFuction);
+                reStr.Append("             " + successBackFunction);
             }
 
             reStr.Append("         },");
@@ -526,11 +526,11 @@ namespace ObnoTo.WebUI.QMEChart
         {
             return GetGaugeData(defaultECObj, action, doTime, timeTicketName);
         }
-        /// <param name="defaultECObj"></param>
+        /// <param name="chartObj"></param>
         /// <param name="action"></param>
         /// <param name="timeTicketName"></param>
         /// <returns></returns>
-        public static string GetGaugeData(string defaultECObj, string action, int doTime, string timeTicketName)
+        public static string GetGaugeData(string chartObj, string action, int doTime, string timeTicketName)
         {
             StringBuilder reStr = new StringBuilder();
             reStr.Append("<script type='text/javascript'>");
@@ -541,9 +541,9 @@ namespace ObnoTo.WebUI.QMEChart
             reStr.Append("        type: 'POST', ");
             reStr.Append("        url: '" + action + "', ");
             reStr.Append("        success: function (data) { ");
-            reStr.Append("            var option = " + defaultECObj + ".getOption();");
+            reStr.Append("            var option = " + chartObj + ".getOption();");
             reStr.Append("            option.series[0].data[0].value = data.value;");
-            reStr.Append("            " + defaultECObj + ".setOption(option, true);");
+            reStr.Append("            " + chartObj + ".setOption(option, true);");
             reStr.Append("        }");
             reStr.Append("     });");
             reStr.Append("     }, " + doTime + ");");
@@ -563,14 +563,14 @@ namespace ObnoTo.WebUI.QMEChart
                 return "true";
             }
         }
-        private static string GetSeries_Data(List<QMECSerie> serieList, List<string> filedList)
+        private static string GetSeries_Data(List<QMECSerie> serieList, List<string> fieldList)
         {
             if (serieList != null && serieList.Count > 0)
             {
                 List<string> reList = new List<string>();
                 foreach (var item in serieList)
                 {
-                    string re = ConvertModelToJson(item, filedList);
+                    string re = ConvertModelToJson(item, fieldList);
                     if(!string.IsNullOrEmpty(re))
                     {
                         reList.Add(re);
@@ -585,7 +585,7 @@ namespace ObnoTo.WebUI.QMEChart
             return "[]";
         }
 
-        private static object ConvertUnionCode(object value)
+        private static object EncodeJavaScriptString(object value)
         {
             string valueStr = Convert.ToString(value);
             valueStr = HttpUtility.JavaScriptStringEncode(valueStr);
@@ -605,16 +605,16 @@ namespace ObnoTo.WebUI.QMEChart
             for (int i = 0; i < l; i++)
             {
                 object item = t.GetProperty("Item").GetValue(dataList, new object[] { i });//对每个对象
-                Type data = item.GetType();
+                Type itemType = item.GetType();
                 List<string> keyValArr = new List<string>();
-                foreach (PropertyInfo p in data.GetProperties())
+                foreach (PropertyInfo p in itemType.GetProperties())
                 {//对每个属性
                     object pv = p.GetValue(item, null);
                     if (pv == null) continue;
 
                     if (pv.GetType().ToString().ToLower() == "system.string")
                     {//1.String类型
-                        keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), ConvertUnionCode(pv)));
+                        keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), EncodeJavaScriptString(pv)));
                         continue;
                     }
                     else if (pv.GetType().ToString().ToLower().EndsWith("system.int32"))
@@ -713,9 +713,9 @@ namespace ObnoTo.WebUI.QMEChart
             return resultData;
         }
 
-        private static string FirstToLower(string propertie)
+        private static string FirstToLower(string propertyName)
         {
-            return propertie.Substring(0, 1).ToLower() + propertie.Substring(1, propertie.Length - 1);
+            return propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1, propertyName.Length - 1);
         }
         private static string ConvertArrayToString(object value)
         {
@@ -784,8 +784,8 @@ namespace ObnoTo.WebUI.QMEChart
                         }
 
                     }
-                    Type dataList = data == null ? null : data.GetType();
-                    int count = data == null ? 0 : Convert.ToInt32(dataList.GetProperty("Count").GetValue(data, null));
+                    Type dataType = data == null ? null : data.GetType();
+                    int count = data == null ? 0 : Convert.ToInt32(dataType.GetProperty("Count").GetValue(data, null));
                     if (p.Name.ToLower() == "piedata" || p.Name.ToLower() == "radardata" || p.Name.ToLower() == "gaugedata")
                     {
                         if (data != null && count > 0)
@@ -798,7 +798,7 @@ namespace ObnoTo.WebUI.QMEChart
                 //来源是字符串
                 if (pv.GetType().ToString().ToLower().EndsWith("system.string"))
                 {
-                    keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), ConvertUnionCode(pv)));
+                    keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), EncodeJavaScriptString(pv)));
                     continue;
                 }
 
@@ -895,7 +895,7 @@ namespace ObnoTo.WebUI.QMEChart
                     {
                         if (!string.IsNullOrEmpty(item))
                         {
-                            reStr.Append("'" + ConvertUnionCode(item) + "'");
+                            reStr.Append("'" + EncodeJavaScriptString(item) + "'");
                             if (j < ((List<string>)pv).Count - 1)
                             {
                                 reStr.Append(",");
@@ -913,7 +913,7 @@ namespace ObnoTo.WebUI.QMEChart
                 }
                 else if (pv.GetType().ToString().ToLower().EndsWith("system.string"))
                 {//2.string类型
-                    keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), ConvertUnionCode(pv)));
+                    keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), EncodeJavaScriptString(pv)));
                 }
                 else if (pv.GetType().ToString().ToLower().EndsWith("system.char[]"))
                 {
@@ -981,9 +981,9 @@ namespace ObnoTo.WebUI.QMEChart
         /// 对象对象转为Json串
         /// </summary>
         /// <param name="model"></param>
-        /// <param name="filedList">需要解析的字段清单，名称首字母为小写</param>
+        /// <param name="fieldList">需要解析的字段清单，名称首字母为小写</param>
         /// <returns></returns>
-        private static string ConvertModelToJson(object model, List<string> filedList)
+        private static string ConvertModelToJson(object model, List<string> fieldList)
         {
             List<string> keyValArr = new List<string>();
             Type t = model.GetType();
@@ -993,19 +993,19 @@ namespace ObnoTo.WebUI.QMEChart
             foreach (PropertyInfo p in rPropertyInfo)
             {
                 //首字母转为小写
-                string tempname1 = FirstToLower(p.Name);
+                string lowerName = FirstToLower(p.Name);
 
                 //是否在字段清单内
-                bool isHavetempname = false;
-                foreach (string filed in filedList)
+                bool isInFieldList = false;
+                foreach (string field in fieldList)
                 {
-                    if (filed.ToLower() == tempname1.ToLower())
+                    if (field.ToLower() == lowerName.ToLower())
                     {
-                        isHavetempname = true;
+                        isInFieldList = true;
                         break;
                     }
                 }
-                if (!isHavetempname) continue;
+                if (!isInFieldList) continue;
 
                 //从当前属性实例中取值
                 object pv = p.GetValue(model, null);
@@ -1054,7 +1054,7 @@ namespace ObnoTo.WebUI.QMEChart
                         {
                             if (!string.IsNullOrEmpty(item))
                             {
-                                reStr.Append("'" + ConvertUnionCode(item) + "'");
+                                reStr.Append("'" + EncodeJavaScriptString(item) + "'");
                                 if (j < ((List<string>)pv).Count - 1)
                                 {
                                     reStr.Append(",");
@@ -1078,7 +1078,7 @@ namespace ObnoTo.WebUI.QMEChart
                         }
                         else
                         {
-                            keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), ConvertUnionCode(pv)));
+                            keyValArr.Add(string.Format("{0} : '{1}'", QMEChartHelper.FirstToLower(p.Name), EncodeJavaScriptString(pv)));
                         }
                     }
                     else if (pv.GetType().ToString().ToLower().EndsWith("system.char[]"))
@@ -1159,7 +1159,7 @@ namespace ObnoTo.WebUI.QMEChart
                 object item = t.GetProperty("Item").GetValue(dataList, new object[] { i });//对每个对象
                 if (t.ToString().ToLower().IndexOf("QMECPieData".ToLower()) > -1 || t.ToString().ToLower().IndexOf("QMECGaugeData".ToLower()) > -1)
                 {
-                    reList.Add("{ value:" + BindHelper.GetPropertyValue(item, "Value") + ", name:'" + ConvertUnionCode(BindHelper.GetPropertyValue(item, "Name")) + "' }");
+                    reList.Add("{ value:" + BindHelper.GetPropertyValue(item, "Value") + ", name:'" + EncodeJavaScriptString(BindHelper.GetPropertyValue(item, "Name")) + "' }");
                 }
 
                 if (t.ToString().ToLower().IndexOf("QMECRadarData".ToLower()) > -1)
@@ -1395,8 +1395,8 @@ namespace ObnoTo.WebUI.QMEChart
                     object dCateNew = null;
                     string cateNew = "";
 
-                    object dSb = null;
-                    string sb = "";
+                    object dSubCate = null;
+                    string subCate = "";
 
                     object dStack = null;
                     string stack = "";
@@ -1427,10 +1427,10 @@ namespace ObnoTo.WebUI.QMEChart
 
                         if (!string.IsNullOrEmpty(SubCateField))
                         {
-                            dSb = BindHelper.GetPropertyValue(item, SubCateField);
-                            if (dSb != null)
+                            dSubCate = BindHelper.GetPropertyValue(item, SubCateField);
+                            if (dSubCate != null)
                             {
-                                sb = dSb.ToString();
+                                subCate = dSubCate.ToString();
                             }
                         }
 
@@ -1552,7 +1552,7 @@ namespace ObnoTo.WebUI.QMEChart
 
                         var index = cate.IndexOf(tempCate);
                         serie.Data[index] = tempValue;
-                        serie.SubCate[index] = "'" + ConvertUnionCode(sb) + "'";
+                        serie.SubCate[index] = "'" + EncodeJavaScriptString(subCate) + "'";
                     }
                 }
             }
@@ -1657,13 +1657,13 @@ namespace ObnoTo.WebUI.QMEChart
         /// <param name="serieList"></param>
         /// <param name="dataList"></param>
         /// <returns></returns>
-        public static List<QMECRadarData> FillDataToRadar(List<QMECRadarData> serieList, object dataList, string type, string legendField, string xAisxField, string valueField)
+        public static List<QMECRadarData> FillDataToRadar(List<QMECRadarData> serieList, object dataList, string type, string legendField, string xAxisField, string valueField)
         {
             serieList = new List<QMECRadarData>();
             if (dataList != null)
             {
                 List<string> legend = StatisticsCategory(dataList, legendField);
-                List<string> axis = StatisticsCategory(dataList, xAisxField);
+                List<string> axis = StatisticsCategory(dataList, xAxisField);
 
 
 
@@ -1675,7 +1675,7 @@ namespace ObnoTo.WebUI.QMEChart
                     object item = t.GetProperty("Item").GetValue(dataList, new object[] { i });
                     object dLegend = BindHelper.GetPropertyValue(item, legendField);
                     object dValue = BindHelper.GetPropertyValue(item, valueField);
-                    object dxAxis = BindHelper.GetPropertyValue(item, xAisxField);
+                    object dxAxis = BindHelper.GetPropertyValue(item, xAxisField);
 
                     if (dLegend != null && dxAxis != null && dValue != null)
                     {
@@ -1757,7 +1757,7 @@ namespace ObnoTo.WebUI.QMEChart
                         }
 
 
-                        serie.Data[i] = "{name: '" + ConvertUnionCode(tempStack) + "',value:" + tempValue + "}";
+                        serie.Data[i] = "{name: '" + EncodeJavaScriptString(tempStack) + "',value:" + tempValue + "}";
                     }
                 }
             }
@@ -1765,11 +1765,11 @@ namespace ObnoTo.WebUI.QMEChart
             foreach (var item in serieList)
             {
                 List<string> data = new List<string>();
-                foreach (var item1 in item.Data)
+                foreach (var areaData in item.Data)
                 {
-                    if (!string.IsNullOrEmpty(item1))
+                    if (!string.IsNullOrEmpty(areaData))
                     {
-                        data.Add(item1);
+                        data.Add(areaData);
                     }
                 }
                 item.Data = data.ToArray();
@@ -1786,9 +1786,9 @@ namespace ObnoTo.WebUI.QMEChart
         /// <param name="legendField"></param>
         /// <param name="xField"></param>
         /// <param name="yField"></param>
-        /// <param name="diaMeterField"></param>
+        /// <param name="diameterField"></param>
         /// <returns></returns>
-        public static List<QMECSerie> FillDataToSerieScatter(List<QMECSerie> serieList, object dataList, string type, string legendField, string xField, string yField, string diaMeterField)
+        public static List<QMECSerie> FillDataToSerieScatter(List<QMECSerie> serieList, object dataList, string type, string legendField, string xField, string yField, string diameterField)
         {
             serieList = new List<QMECSerie>();
             if (dataList != null)
@@ -1804,30 +1804,30 @@ namespace ObnoTo.WebUI.QMEChart
                     //dataList使用游标获取对象
                     object item = t.GetProperty("Item").GetValue(dataList, new object[] { i });
                     object dLegend = BindHelper.GetPropertyValue(item, legendField);
-                    object dCate = BindHelper.GetPropertyValue(item, xField);
+                    object dX = BindHelper.GetPropertyValue(item, xField);
                     object dValue = BindHelper.GetPropertyValue(item, yField);
 
-                    object dCateNew = null;
+                    object dDiameter = null;
 
                     if (type != "scatter1")
                     {
-                        if (!string.IsNullOrEmpty(diaMeterField))
+                        if (!string.IsNullOrEmpty(diameterField))
                         {
-                            dCateNew = BindHelper.GetPropertyValue(item, diaMeterField);
+                            dDiameter = BindHelper.GetPropertyValue(item, diameterField);
                         }
                     }
 
-                    if (dLegend != null && dCate != null && dValue != null)
+                    if (dLegend != null && dX != null && dValue != null)
                     {
                         string temLegend = dLegend.ToString();
-                        string tempCate = dCate.ToString();
+                        string tempX = dX.ToString();
                         string temValue = dValue.ToString();
 
-                        string tempCateNew = "0";
+                        string tempDiameter = "0";
 
-                        if (type != "scatter1" && dCateNew != null)
+                        if (type != "scatter1" && dDiameter != null)
                         {
-                            tempCateNew = dCateNew.ToString();
+                            tempDiameter = dDiameter.ToString();
                         }
 
                         QMECSerie serie = serieList.Find(p => p.Name == temLegend);
@@ -1839,7 +1839,7 @@ namespace ObnoTo.WebUI.QMEChart
                                 {
                                     Name = temLegend,
                                     Type = "scatter",
-                                    DataListArr = new List<double[]> { new double[] { Convert.ToDouble(tempCate), Convert.ToDouble(temValue) } },
+                                    DataListArr = new List<double[]> { new double[] { Convert.ToDouble(tempX), Convert.ToDouble(temValue) } },
                                 };
                             }
                             else
@@ -1849,7 +1849,7 @@ namespace ObnoTo.WebUI.QMEChart
                                     Name = temLegend,
                                     Type = "scatter",
                                     SymbolSize = "function (value){return Math.round(value[2] / 5);}",
-                                    DataListArr = new List<double[]> { new double[] { Convert.ToDouble(tempCate), Convert.ToDouble(temValue), Convert.ToDouble(tempCateNew) } },
+                                    DataListArr = new List<double[]> { new double[] { Convert.ToDouble(tempX), Convert.ToDouble(temValue), Convert.ToDouble(tempDiameter) } },
                                 };
                             }
 
@@ -1860,11 +1860,11 @@ namespace ObnoTo.WebUI.QMEChart
 
                             if (type == "scatter1")
                             {
-                                serie.DataListArr.Add(new double[] { Convert.ToDouble(tempCate), Convert.ToDouble(temValue) });
+                                serie.DataListArr.Add(new double[] { Convert.ToDouble(tempX), Convert.ToDouble(temValue) });
                             }
                             else
                             {
-                                serie.DataListArr.Add(new double[] { Convert.ToDouble(tempCate), Convert.ToDouble(temValue), Convert.ToDouble(tempCateNew) });
+                                serie.DataListArr.Add(new double[] { Convert.ToDouble(tempX), Convert.ToDouble(temValue), Convert.ToDouble(tempDiameter) });
                             }
                         }
                     }
@@ -2559,19 +2559,19 @@ namespace ObnoTo.WebUI.QMEChart
                     chartConfig.Toolbox.Feature.MagicType.Option.Funnel.X = "25%";
                     chartConfig.Toolbox.Feature.MagicType.Option.Funnel.Width = "50%";
                     chartConfig.Toolbox.Feature.MagicType.Option.Funnel.FunnelAlign = "left";
-                    int Max = 0;
+                    int max = 0;
                     foreach (QMECPieData item in chartConfig.PieData ?? new List<QMECPieData>())
                     {
                         if (item.Value != null)
                         {
                             int iValue = Convert.ToInt32(item.Value);
-                            if (iValue > Max)
+                            if (iValue > max)
                             {
-                                Max = iValue;
+                                max = iValue;
                             }
                         }
                     }
-                    chartConfig.Toolbox.Feature.MagicType.Option.Funnel.Max = Max.ToString();
+                    chartConfig.Toolbox.Feature.MagicType.Option.Funnel.Max = max.ToString();
                     chartConfig.Toolbox.Feature.Restore.Show = true;
                     chartConfig.Toolbox.Feature.SaveAsImage.Show = true;
                 }
@@ -2666,19 +2666,19 @@ namespace ObnoTo.WebUI.QMEChart
                     chartConfig.Toolbox.Feature.MagicType.Option.Funnel.X = "25%";
                     chartConfig.Toolbox.Feature.MagicType.Option.Funnel.Width = "50%";
                     chartConfig.Toolbox.Feature.MagicType.Option.Funnel.FunnelAlign = "left";
-                    int Max = 0;
+                    int max = 0;
                     foreach (QMECPieData item in chartConfig.PieData ?? new List<QMECPieData>())
                     {
                         if (item.Value != null)
                         {
                             int iValue = Convert.ToInt32(item.Value);
-                            if (iValue > Max)
+                            if (iValue > max)
                             {
-                                Max = iValue;
+                                max = iValue;
                             }
                         }
                     }
-                    chartConfig.Toolbox.Feature.MagicType.Option.Funnel.Max = Max.ToString();
+                    chartConfig.Toolbox.Feature.MagicType.Option.Funnel.Max = max.ToString();
                     chartConfig.Toolbox.Feature.Restore.Show = true;
                     chartConfig.Toolbox.Feature.SaveAsImage.Show = true;
                     chartConfig.Calculable = true;
