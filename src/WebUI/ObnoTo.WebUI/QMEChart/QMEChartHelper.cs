@@ -112,7 +112,7 @@ namespace ObnoTo.WebUI.QMEChart
         {
             if (config.Height == 0)
             {
-                config.Height = 400;
+                config.Height = defaultHeight;
             }
             if (string.IsNullOrEmpty(config.ChartStyle))
             {
@@ -619,7 +619,7 @@ namespace ObnoTo.WebUI.QMEChart
                     }
                     else if (pv.GetType().ToString().ToLower().EndsWith("system.int32"))
                     {//2.int类型
-                        if (Convert.ToInt32(pv.ToString()) != 0)
+                        if ((int)pv != 0)
                         {
                             keyValArr.Add(string.Format("{0} : {1}", QMEChartHelper.FirstToLower(p.Name), pv));
                         }
@@ -627,7 +627,7 @@ namespace ObnoTo.WebUI.QMEChart
                     }
                     else if (pv.GetType().ToString().ToLower().EndsWith("system.double"))
                     {//3.double类型
-                        if (Convert.ToDouble(pv.ToString()) != 0)
+                        if ((double)pv != 0)
                         {
                             keyValArr.Add(string.Format("{0} : {1}", QMEChartHelper.FirstToLower(p.Name), pv));
                         }
@@ -721,11 +721,11 @@ namespace ObnoTo.WebUI.QMEChart
         {
             if (value.GetType().ToString().ToLower().IndexOf("system.string[]") > -1)
             {
-                return "[" + string.Join(",", ((string[])value).ToArray()) + "]";
+                return "[" + string.Join(",", (string[])value) + "]";
             }
             else if (value.GetType().ToString().ToLower().IndexOf("system.int32[]") > -1)
             {
-                return "[" + string.Join(",", ((int[])value).ToArray()) + "]";
+                return "[" + string.Join(",", (int[])value) + "]";
             }
 
             return "";
@@ -943,8 +943,7 @@ namespace ObnoTo.WebUI.QMEChart
                 else if (pv.GetType().ToString().ToLower().IndexOf("system.collections.generic.list") > -1
                     && pv.GetType().ToString().ToLower().IndexOf("qmec") > -1)
                 {//7.其他链表list类型
-                    string tempKey = QMEChartHelper.FirstToLower(p.Name);
-                    tempKey = "data";
+                    string tempKey = "data";
                     bool isQuote = false;
                     if (pv.GetType().ToString().ToLower().IndexOf("qmecpoint") > -1
                         && p.Name.ToLower() == "linedata")
@@ -1106,9 +1105,7 @@ namespace ObnoTo.WebUI.QMEChart
                     else if (pv.GetType().ToString().ToLower().IndexOf("system.collections.generic.list") > -1
                         && pv.GetType().ToString().ToLower().IndexOf("qmec") > -1)
                     {//7.其他链表list类型
-                        string tempKey = QMEChartHelper.FirstToLower(p.Name);
-
-                        tempKey = "data";
+                        string tempKey = "data";
                         pv = ConvertListToJson(pv);
                         if (pv != null && !string.IsNullOrEmpty(pv.ToString()))
                         {
@@ -1126,8 +1123,7 @@ namespace ObnoTo.WebUI.QMEChart
                             List<string> dblValues = new List<string>();
                             foreach (var dblValue in dblList)
                             {
-                                var pdblValue = (double)dblValue;
-                                dblValues.Add(pdblValue.ToString());
+                                dblValues.Add(dblValue.ToString());
                             }
                             resultList.Add("[" + string.Join(",", dblValues.ToArray()) + "]");
                         }
@@ -1214,7 +1210,7 @@ namespace ObnoTo.WebUI.QMEChart
             if (qmEChart is QMEChartLine)
             {
                 QMEChartLine chart = qmEChart as QMEChartLine;
-                if (chart.DataList != null && chart.DataList != null)
+                if (chart.DataList != null)
                 {
                     eChartSerieList = QMEChartHelper.FillDataToSerie(eChartSerieList,
                         chart.DataList,
@@ -1276,7 +1272,7 @@ namespace ObnoTo.WebUI.QMEChart
             if (qmEChart is QMEChartPie)
             {
                 QMEChartPie chart = qmEChart as QMEChartPie;
-                if (chart.DataList != null && chart.DataList != null)
+                if (chart.DataList != null)
                 {
                     eChartPieDataList = QMEChartHelper.FillDataToPieData(eChartPieDataList,
                         chart.DataList,
@@ -1301,7 +1297,7 @@ namespace ObnoTo.WebUI.QMEChart
             if (qmEChart is QMEChartFunnel)
             {
                 QMEChartFunnel chart = qmEChart as QMEChartFunnel;
-                if (chart.DataList != null && chart.DataList != null)
+                if (chart.DataList != null)
                 {
                     eChartFunnelDataList = QMEChartHelper.FillDataToFunnel(eChartFunnelDataList,
                         chart.DataList,
@@ -1325,7 +1321,7 @@ namespace ObnoTo.WebUI.QMEChart
             if (qmEChart is QMEChartScatter)
             {
                 QMEChartScatter chart = qmEChart as QMEChartScatter;
-                if (chart.DataList != null && chart.DataList != null)
+                if (chart.DataList != null)
                 {
                     eChartSerieList = QMEChartHelper.FillDataToSerieScatter(eChartSerieList,
                         chart.DataList,
@@ -1350,7 +1346,7 @@ namespace ObnoTo.WebUI.QMEChart
             if (qmEChart is QMEChartRadar)
             {
                 QMEChartRadar chart = qmEChart as QMEChartRadar;
-                if (chart.DataList != null && chart.DataList != null)
+                if (chart.DataList != null)
                 {
                     eChartRadarDataList = QMEChartHelper.FillDataToRadar(eChartRadarDataList,
                         chart.DataList,
@@ -1377,7 +1373,6 @@ namespace ObnoTo.WebUI.QMEChart
             serieList = new List<QMECSerie>();
             if (dataList != null)
             {
-                List<string> legend = StatisticsCategory(dataList, LegendField);
                 List<string> cate = StatisticsCategory(dataList, XAxisField);
 
 
@@ -1569,9 +1564,6 @@ namespace ObnoTo.WebUI.QMEChart
             serieList = new List<QMECPieData>();
             if (dataList != null)
             {
-                List<string> legend = StatisticsCategory(dataList, LegendField);
-
-
                 Type t = dataList.GetType();
                 int l = Convert.ToInt32(t.GetProperty("Count").GetValue(dataList, null));
                 for (int i = 0; i < l; i++)
@@ -1614,9 +1606,6 @@ namespace ObnoTo.WebUI.QMEChart
             serieList = new List<QMECFunnelData>();
             if (dataList != null)
             {
-                List<string> legend = StatisticsCategory(dataList, LegendField);
-
-
                 Type t = dataList.GetType();
                 int l = Convert.ToInt32(t.GetProperty("Count").GetValue(dataList, null));
                 for (int i = 0; i < l; i++)
@@ -1662,7 +1651,6 @@ namespace ObnoTo.WebUI.QMEChart
             serieList = new List<QMECRadarData>();
             if (dataList != null)
             {
-                List<string> legend = StatisticsCategory(dataList, legendField);
                 List<string> axis = StatisticsCategory(dataList, xAxisField);
 
 
@@ -1712,8 +1700,6 @@ namespace ObnoTo.WebUI.QMEChart
             serieList = new List<QMECSerie>();
             if (dataList != null)
             {
-                List<string> legend = StatisticsCategory(dataList, LegendField);
-
                 Type t = dataList.GetType();
                 int l = Convert.ToInt32(t.GetProperty("Count").GetValue(dataList, null));
                 for (int i = 0; i < l; i++)
@@ -1793,8 +1779,6 @@ namespace ObnoTo.WebUI.QMEChart
             serieList = new List<QMECSerie>();
             if (dataList != null)
             {
-                List<string> legend = StatisticsCategory(dataList, legendField);
-
                 Type t = dataList.GetType();
                 //Count 获取对象个数
                 int l = Convert.ToInt32(t.GetProperty("Count").GetValue(dataList, null));
@@ -2780,7 +2764,6 @@ namespace ObnoTo.WebUI.QMEChart
 
                     chartConfig.RoamController.Show = true;
                     chartConfig.RoamController.X = "right";
-                    chartConfig.RoamController.MapTypeControl = new QMECMapTypeControl();
                     chartConfig.RoamController.MapTypeControl.China = true;
                 }
                 reStr.Append("	  roamController:" + ConvertModelToJson(chartConfig.RoamController) + ",");
@@ -2846,7 +2829,7 @@ namespace ObnoTo.WebUI.QMEChart
             int result = "min" == type.ToLower() && dics.Count > 0 ? int.MaxValue : 0;
             foreach (var item in dics)
             {
-                int value = Convert.ToInt32(item.Value);
+                int value = item.Value;
                 if ("max" == type.ToLower() && value > result)
                     result = value;
                 if ("min" == type.ToLower() && value < result)
@@ -3059,7 +3042,6 @@ namespace ObnoTo.WebUI.QMEChart
                     };
                     chartConfig.XAxis.Type = "value";
                     chartConfig.XAxis.Scale = true;
-                    chartConfig.XAxis.AxisLabel = new QMECAxisLabel();
                     chartConfig.XAxis.AxisLabel.Formatter = "{value} cm";
                 }
                 reStr.Append("	  xAxis:[" + ConvertModelToJson(chartConfig.XAxis) + "],");
@@ -3076,7 +3058,6 @@ namespace ObnoTo.WebUI.QMEChart
                     };
                     chartConfig.YAxis.Type = "value";
                     chartConfig.YAxis.Scale = true;
-                    chartConfig.YAxis.AxisLabel = new QMECAxisLabel();
                     chartConfig.YAxis.AxisLabel.Formatter = "{value} kg";
                 }
                 reStr.Append("	  yAxis:[" + ConvertModelToJson(chartConfig.YAxis) + "],");
@@ -3117,7 +3098,6 @@ namespace ObnoTo.WebUI.QMEChart
                     };
                     chartConfig.Tooltip.Trigger = "axis";
                     chartConfig.Tooltip.ShowDelay = 0;
-                    chartConfig.Tooltip.AxisPointer = new QMECAxisPointer() { LineStyle = new QMECLineStyle() };
                     chartConfig.Tooltip.AxisPointer.Show = true;
                     chartConfig.Tooltip.AxisPointer.Type = "cross";
                     chartConfig.Tooltip.AxisPointer.LineStyle.Type = "dashed";
