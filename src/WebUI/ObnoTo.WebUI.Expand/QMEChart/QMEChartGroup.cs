@@ -1,5 +1,3 @@
-using ObnoTo.WebUI.QMEChart;
-
 namespace ObnoTo.WebUI.Expand.QMEChart
 {
     public class QMEChartGroup

@@ -1,5 +1,3 @@
-using ObnoTo.WebUI.QMEChart.Data;
-
 namespace ObnoTo.WebUI.QMEChart
 {
     public class QMEChartBar : QMEChartBase

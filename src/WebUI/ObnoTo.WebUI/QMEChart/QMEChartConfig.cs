@@ -1,4 +1,3 @@
-using System;
 using static ObnoTo.WebUI.QMEChart.QMEChartHelper;
 
 namespace ObnoTo.WebUI.QMEChart

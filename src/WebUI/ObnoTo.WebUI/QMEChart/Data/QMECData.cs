@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ObnoTo.WebUI.QMEChart.Data;
 
 namespace ObnoTo.WebUI.QMEChart.Data
 {

@@ -1,5 +1,3 @@
-using System;
-
 namespace ObnoTo.WebUI.QMEChart.Data
 {
     public class QMECLineStyle

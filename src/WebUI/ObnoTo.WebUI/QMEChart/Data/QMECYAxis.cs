@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using ObnoTo.WebUI.QMEChart.Data;
 
 namespace ObnoTo.WebUI.QMEChart.Data
 {
